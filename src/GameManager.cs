@@ -32,6 +32,7 @@ public class GameManager : MonoBehaviour
 
     public void Completelevel()
     {
+        if (gamehasend) return;
         CompleteLevel.SetActive(true);
         // After 4 seconds, loads the scene with the next build index, which must exist in build
         // settings.
