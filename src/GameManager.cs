@@ -52,10 +52,8 @@ public class GameManager : MonoBehaviour
             TextHide.enabled = false;
 
 
-            bool isActive = panel.activeSelf;
-
             // This toggles the panel, so it only ends up shown because EndGame runs it once.
-            panel.SetActive(!isActive);
+            panel.SetActive(!panel.activeSelf);
 
 
 
